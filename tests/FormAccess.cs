@@ -1,5 +1,9 @@
 using System.Reflection;
 using WindowsFormsApplication1;
+using Xunit;
+
+// The forms share one display and one thread's message queue: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {

@@ -134,7 +134,7 @@ namespace WindowsFormsApplication1
 
 
                 // The receive parser is one state machine in rxIndex that survives across
-                // DataReceived calls, so a frame may be split over several reads. Ranges: 1..16 is
+                // DataReceived calls, so a frame may be split over several reads. Ranges: 1..15 is
                 // a motor frame "M<1|2><L|H><N|_><P|_><_|J|P><+|-><9 digits>", 101..105 is
                 // "ERR_C_" plus a code letter, 201..205 is "READY", 301..303 is "SPD" plus one
                 // digit. Any unexpected character drops back to 0.
@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1
                 {
                     data = rxString.ElementAt(j);
 
-                    // Digits arrive at indexes 7 to 16, which gives nine digits. Any non-digit in
+                    // Digits arrive at indexes 7 to 15, which gives nine digits. Any non-digit in
                     // the field discards the frame, and rxDonePos for that motor stays false.
                     if (rxIndex >= 7 && rxIndex <= 100)
                     {
@@ -154,7 +154,7 @@ namespace WindowsFormsApplication1
                             if (rxIndex == 7) rxPos[rxMotor] = 0;
                             rxPos[rxMotor] *= 10;
                             rxPos[rxMotor] += data - '0';
-                            if (rxIndex == 16)
+                            if (rxIndex == 15)
                             {
                                 if (!rxSign) rxPos[rxMotor] = -rxPos[rxMotor];
                                 rxDonePos[rxMotor] = true;

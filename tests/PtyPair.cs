@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
 
 namespace Tests
 {
@@ -32,6 +34,35 @@ namespace Tests
             }
             Board = new SerialPort(boardEnd) { NewLine = "\n", ReadTimeout = 2000 };
             Board.Open();
+        }
+
+        /// <summary>
+        /// The window, shown, with its port opened on this pair through its own handlers.
+        /// </summary>
+        public fHlavni OpenForm()
+        {
+            var form = new fHlavni();
+            form.Show();
+            form.Call("cbPortList_Click", form, EventArgs.Empty);
+            form.Get<ComboBox>("cbPortList").SelectedItem = ProgramEnd;
+            form.Call("btOpenClose_Click", form, EventArgs.Empty);
+            return form;
+        }
+
+        /// <summary>
+        /// Sends text from the board and, once it has arrived, has the form take it in as its
+        /// DataReceived handler (which Mono never raises), on the thread that created the form.
+        /// </summary>
+        public void Reply(fHlavni form, string text)
+        {
+            Board.Write(text);
+            var port = form.Get<SerialPort>("mySerialPort");
+            for (int i = 0; port.BytesToRead < text.Length; i++)
+            {
+                if (i == 200) throw new TimeoutException("the reply did not arrive");
+                Thread.Sleep(10);
+            }
+            form.Call("mySerialPort_DataReceived", port, null);
         }
 
         /// <summary>

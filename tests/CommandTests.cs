@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 using Xunit;
 
 namespace Tests
@@ -9,15 +8,6 @@ namespace Tests
     public class CommandTests
     {
         static readonly MouseEventArgs LeftButton = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-
-        /// <summary>
-        /// Runs one tick of the window's timer and returns what it sent to the board before ALIVE.
-        /// </summary>
-        static string[] Tick(PtyPair pty, fHlavni form)
-        {
-            form.Call("timUpdate_Tick", form, EventArgs.Empty);
-            return pty.ReadTick().ToArray();
-        }
 
         [Fact]
         public void JogButtonsSendJogThenStop()
@@ -27,15 +17,15 @@ namespace Tests
             {
                 var m1CW = form.Get<Button>("btM1ManCW");
                 form.Call("btManCW_MouseDown", m1CW, LeftButton);
-                Assert.Equal(new[] { "M1-J" }, Tick(pty, form));
+                Assert.Equal(new[] { "M1-J" }, pty.Tick(form));
                 form.Call("btManCW_MouseUp", m1CW, LeftButton);
-                Assert.Equal(new[] { "M1S" }, Tick(pty, form));
+                Assert.Equal(new[] { "M1S" }, pty.Tick(form));
 
                 var m2CCW = form.Get<Button>("btM2ManCCW");
                 form.Call("btManCCW_MouseDown", m2CCW, LeftButton);
-                Assert.Equal(new[] { "M2+J" }, Tick(pty, form));
+                Assert.Equal(new[] { "M2+J" }, pty.Tick(form));
                 form.Call("btManCCW_MouseUp", m2CCW, LeftButton);
-                Assert.Equal(new[] { "M2S" }, Tick(pty, form));
+                Assert.Equal(new[] { "M2S" }, pty.Tick(form));
             }
         }
 
@@ -47,7 +37,7 @@ namespace Tests
             {
                 form.Call("btMStop_Click", form.Get<Button>("btM2Stop"), EventArgs.Empty);
                 form.Call("btMReset_Click", form.Get<Button>("btM1Reset"), EventArgs.Empty);
-                Assert.Equal(new[] { "M2S", "M1R" }, Tick(pty, form));
+                Assert.Equal(new[] { "M2S", "M1R" }, pty.Tick(form));
             }
         }
 
@@ -59,13 +49,13 @@ namespace Tests
             {
                 var m1Box = form.Get<TextBox>("tbM1PolohaSet");
                 form.Call("tbMPolohaSet_KeyPress", m1Box, new KeyPressEventArgs((char)13));
-                Assert.Empty(Tick(pty, form));
+                Assert.Empty(pty.Tick(form));
 
                 m1Box.Text = "-42";
                 form.Call("tbMPolohaSet_KeyPress", m1Box, new KeyPressEventArgs((char)13));
                 form.Get<TextBox>("tbM2PolohaSet").Text = "1234";
                 form.Call("btPosi_Click", form.Get<Button>("btM2Posi"), EventArgs.Empty);
-                Assert.Equal(new[] { "M1-000000042", "M2+000001234" }, Tick(pty, form));
+                Assert.Equal(new[] { "M1-000000042", "M2+000001234" }, pty.Tick(form));
             }
         }
 
@@ -76,11 +66,11 @@ namespace Tests
             using (var form = pty.OpenForm())
             {
                 form.Call("btDOToggle_Click", form.Get<Button>("btDO1"), EventArgs.Empty);
-                Assert.Equal(new[] { "M1DS" }, Tick(pty, form));
+                Assert.Equal(new[] { "M1DS" }, pty.Tick(form));
 
                 pty.Reply(form, "M2H___+000000000\r\n");
                 form.Call("btDOToggle_Click", form.Get<Button>("btDO2"), EventArgs.Empty);
-                Assert.Equal(new[] { "M2DR" }, Tick(pty, form));
+                Assert.Equal(new[] { "M2DR" }, pty.Tick(form));
             }
         }
 
@@ -93,7 +83,7 @@ namespace Tests
                 var trackbar = form.Get<TrackBar>("tbarRychlost");
                 trackbar.Value = 2;
                 form.Call("tbarRychlost_Scroll", trackbar, EventArgs.Empty);
-                Assert.Equal(new[] { "SPD2" }, Tick(pty, form));
+                Assert.Equal(new[] { "SPD2" }, pty.Tick(form));
                 Assert.Equal("Rychlost 3", form.Get<Label>("lblRychlost").Text);
             }
         }
@@ -104,8 +94,8 @@ namespace Tests
             using (var pty = new PtyPair())
             using (var form = pty.OpenForm())
             {
-                Assert.Empty(Tick(pty, form));
-                Assert.Empty(Tick(pty, form));
+                Assert.Empty(pty.Tick(form));
+                Assert.Empty(pty.Tick(form));
             }
         }
 

@@ -75,6 +75,15 @@ namespace Tests
             return lines;
         }
 
+        /// <summary>
+        /// Runs one tick of the window's timer and returns what it sent before its ALIVE.
+        /// </summary>
+        public List<string> Tick(fHlavni form)
+        {
+            form.Call("timUpdate_Tick", form, EventArgs.Empty);
+            return ReadTick();
+        }
+
         public void Dispose()
         {
             Board.Close();

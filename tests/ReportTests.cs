@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 using Xunit;
 
 namespace Tests
 {
     public class ReportTests
     {
-        static void Tick(fHlavni form)
-        {
-            form.Call("timUpdate_Tick", form, EventArgs.Empty);
-        }
-
         [Fact]
         public void MotorFramesShowPositionModeSwitchesAndOutput()
         {
@@ -19,7 +13,7 @@ namespace Tests
             using (var form = pty.OpenForm())
             {
                 pty.Reply(form, "M1HN_J-000001234\r\nM2L_PP+000000077\r\n");
-                Tick(form);
+                pty.Tick(form);
                 Assert.Equal("-1234", form.Get<Label>("lblPosM1").Text);
                 Assert.Equal("ruční", form.Get<Label>("lblModM1").Text);
                 Assert.True(form.Get<CheckBox>("chbM1N").Checked);
@@ -37,7 +31,7 @@ namespace Tests
                 Assert.Contains("M1HN_J-000001234\r\nM2L_PP+000000077", form.Get<TextBox>("tbRX").Text);
 
                 pty.Reply(form, "M1HN_J-0000x1235\r\n");
-                Tick(form);
+                pty.Tick(form);
                 Assert.Equal("-1234", form.Get<Label>("lblPosM1").Text);
             }
         }
@@ -49,10 +43,9 @@ namespace Tests
             using (var form = pty.OpenForm())
             {
                 pty.Reply(form, "SPD6\r\n");
-                Tick(form);
+                Assert.Empty(pty.Tick(form));
                 Assert.Equal(6, form.Get<TrackBar>("tbarRychlost").Value);
                 Assert.Equal("Rychlost 7", form.Get<Label>("lblRychlost").Text);
-                Assert.Empty(pty.ReadTick());
             }
         }
 
@@ -64,20 +57,17 @@ namespace Tests
             {
                 var label = form.Get<Label>("lblChybaKom");
                 pty.Reply(form, "ERR_C_P\r\nERR_C_O\r\nREADY\r\n");
-                Tick(form);
+                Assert.Equal(new[] { "M1S", "M2S" }, pty.Tick(form));
                 Assert.True(label.Visible);
                 Assert.Equal("Chyba komunikace: /MCU(P1 F0 O1 S1)", label.Text);
-                Assert.Equal(new[] { "M1S", "M2S" }, pty.ReadTick());
-                Tick(form);
-                Assert.Equal(new[] { "M1S", "M2S" }, pty.ReadTick());
+                Assert.Equal(new[] { "M1S", "M2S" }, pty.Tick(form));
 
                 form.Call("lblChybaKom_Click", label, EventArgs.Empty);
-                Tick(form);
+                Assert.Empty(pty.Tick(form));
                 Assert.False(label.Visible);
-                Assert.Empty(pty.ReadTick());
 
                 form.Call("mySerialPort_ErrorReceived", form.Get<System.IO.Ports.SerialPort>("mySerialPort"), null);
-                Tick(form);
+                pty.Tick(form);
                 Assert.True(label.Visible);
                 Assert.Equal("Chyba komunikace: /PC", label.Text);
             }
@@ -92,7 +82,7 @@ namespace Tests
                 pty.Reply(form, "M1L___+000000000\r\n");
                 System.Threading.Thread.Sleep(200);
                 pty.Reply(form, "M1L___+000000000\r\n");
-                Tick(form);
+                pty.Tick(form);
                 string rate = form.Get<Label>("lblFrekvence").Text;
                 Assert.EndsWith(" Hz", rate);
                 Assert.InRange(double.Parse(rate.Replace(" Hz", "")), 0.5, 5);

@@ -406,10 +406,10 @@ namespace WindowsFormsApplication1
         private void btManCW_MouseDown(object sender, MouseEventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            TXQ.Enqueue(MxManCW_Command[Op]);
-            MxMan[Op] = true;
-            MxDir[Op] = false;
+            int m = Convert.ToInt16(bt.Tag);
+            TXQ.Enqueue(MxManCW_Command[m]);
+            MxMan[m] = true;
+            MxDir[m] = false;
         }
 
         /// <summary>
@@ -418,42 +418,42 @@ namespace WindowsFormsApplication1
         private void btManCW_MouseUp(object sender, MouseEventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            MxMan[Op] = false;
-            TXQ.Enqueue(MxSTOP_Command[Op]);
+            int m = Convert.ToInt16(bt.Tag);
+            MxMan[m] = false;
+            TXQ.Enqueue(MxSTOP_Command[m]);
         }
 
         private void btManCCW_MouseDown(object sender, MouseEventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            TXQ.Enqueue(MxManCCW_Command[Op]);
-            MxMan[Op] = true;
-            MxDir[Op] = true;
+            int m = Convert.ToInt16(bt.Tag);
+            TXQ.Enqueue(MxManCCW_Command[m]);
+            MxMan[m] = true;
+            MxDir[m] = true;
         }
 
         private void btManCCW_MouseUp(object sender, MouseEventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            MxMan[Op] = false;
-            TXQ.Enqueue(MxSTOP_Command[Op]);
+            int m = Convert.ToInt16(bt.Tag);
+            MxMan[m] = false;
+            TXQ.Enqueue(MxSTOP_Command[m]);
         }
 
         private void btMStop_Click(object sender, EventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            MxMan[Op] = false;
-            TXQ.Enqueue(MxSTOP_Command[Op]);
+            int m = Convert.ToInt16(bt.Tag);
+            MxMan[m] = false;
+            TXQ.Enqueue(MxSTOP_Command[m]);
         }
 
         private void btMReset_Click(object sender, EventArgs e)
         {
             Button bt = sender as Button;
-            int Op = Convert.ToInt16(bt.Tag);
-            MxMan[Op] = false;
-            TXQ.Enqueue(MxRESET_Command[Op]);
+            int m = Convert.ToInt16(bt.Tag);
+            MxMan[m] = false;
+            TXQ.Enqueue(MxRESET_Command[m]);
         }
 
         /// <summary>
@@ -506,8 +506,8 @@ namespace WindowsFormsApplication1
         private void tbMPolohaSet_MouseDown(object sender, MouseEventArgs e)
         {
             TextBox tb = sender as TextBox;
-            int Mos = Convert.ToInt16(tb.Tag);
-            switch(Mos)
+            int m = Convert.ToInt16(tb.Tag);
+            switch(m)
             {
                 case 0:
                     tbM1PolohaSet.SelectAll();

@@ -390,12 +390,10 @@ namespace WindowsFormsApplication1
         private void cbPortList_Click(object sender, EventArgs e)
         {
             cbPortList.Items.Clear();
-            string s;
             string[] ports = SerialPort.GetPortNames();
             for (int i = 0; i < ports.Length; i++) 
             {
-                s = ports[i];
-                cbPortList.Items.Add(s);
+                cbPortList.Items.Add(ports[i]);
             }
         }
 
